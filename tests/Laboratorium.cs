@@ -24,6 +24,15 @@ public class Laboratorium
         return wyjscie.ToString();
     }
 
+    // The CD-ROM opens on e, ignores an e within the second, then closes on the next.
+    void cdrom_otwiera_sie_i_zamyka()
+    {
+        string s = graj("press e", "press e");
+        Assert.Contains("cdrom animation cdrom_otworz started", s);
+        Assert.DoesNotContain("cdrom_zamknij", s);
+        Assert.Contains("cdrom animation cdrom_zamknij started", graj("wait 1", "press e"));
+    }
+
     static int widoczneWkladki()
     {
         return Engine.objects.Count(o => o.renderer != null && o.renderer.enabled);
@@ -134,10 +143,7 @@ public class Laboratorium
         Assert.Contains("PostCamera4 camera on", s);
         Assert.Contains("napis301 activated", s);
 
-        s = graj("press e", "press e");
-        Assert.Contains("cdrom animation cdrom_otworz started", s);
-        Assert.DoesNotContain("cdrom_zamknij", s);
-        Assert.Contains("cdrom animation cdrom_zamknij started", graj("wait 1", "press e"));
+        cdrom_otwiera_sie_i_zamyka();
         Assert.Contains("PostCamera4 camera off", graj("press 5"));
     }
 
@@ -159,10 +165,7 @@ public class Laboratorium
             Assert.Contains("PostCamera" + i + " camera off", graj("press q"));
         }
 
-        s = graj("press e", "press e");
-        Assert.Contains("cdrom animation cdrom_otworz started", s);
-        Assert.DoesNotContain("cdrom_zamknij", s);
-        Assert.Contains("cdrom animation cdrom_zamknij started", graj("wait 1", "press e"));
+        cdrom_otwiera_sie_i_zamyka();
     }
 
     [Fact]

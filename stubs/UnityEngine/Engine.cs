@@ -42,10 +42,13 @@ namespace UnityEngine
                 send(script, "Start");
             }
             foreach (MonoBehaviour script in scripts) send(script, "Update");
-            ControllerColliderHit hit = new ControllerColliderHit { gameObject = touched };
-            foreach (MonoBehaviour script in scripts)
+            if (touched != null)
             {
-                if (touched != null && script.gameObject == player) send(script, "OnControllerColliderHit", hit);
+                ControllerColliderHit hit = new ControllerColliderHit { gameObject = touched };
+                foreach (MonoBehaviour script in scripts)
+                {
+                    if (script.gameObject == player) send(script, "OnControllerColliderHit", hit);
+                }
             }
             foreach (MonoBehaviour script in scripts) send(script, "LateUpdate");
             foreach (GameObject o in objects)
