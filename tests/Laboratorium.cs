@@ -188,7 +188,9 @@ public class Laboratorium
         for (int i = 4; i <= 6; i++)
         {
             Assert.Contains("PostCamera" + i + " camera on", graj("press " + i));
-            Assert.Contains("PostCamera3 camera on", graj("press 3"));
+            s = graj("press 3");
+            Assert.Contains("PostCamera3 camera on", s);
+            Assert.Contains("PostCamera" + i + " camera off", s);
         }
         Assert.Contains("PostCamera3 camera off", graj("press q"));
         Assert.True(GameObject.Find("MainCamera").camera.enabled);

@@ -167,6 +167,8 @@ public class cwiczenia : MonoBehaviour {
 				stanowisko_301_proba.widok=3;
 				postcam3.camera.enabled=true;
 				postcam4.camera.enabled=false;
+				postcam5.camera.enabled=false;
+				postcam6.camera.enabled=false;
 			}
 			if (Input.GetKeyDown("q"))
 			{
