@@ -1,4 +1,4 @@
-// One test a job of the start's issue, each through a scene as the start builds
+// One test a job of the start, each through a scene as the start builds
 // it and runs it, with the rules that the job rests on. The tests share the
 // engine's static state, so they stay in this one class and run one at a time.
 using System.IO;
